@@ -33,6 +33,12 @@ static int fail(uint *error, uint *code, uint e, int c)
     return 0;
 }
 
+/* How much of a piece of want bytes fits before the end, left bytes away. */
+static off_t part(off_t want, off_t left)
+{
+    return want < left ? want : left;
+}
+
 /* Opens device N; sets *size to its capacity. Returns -1 with error and code set on failure. */
 static int open_device(uint device, int flags, off_t *size, uint *error, uint *code)
 {
@@ -131,7 +137,7 @@ int Restore(uint device, uint volume, const char *filename, int devmode, int siz
     gzrewind(gz);
     while (pos < size && (n = gzread(gz, buf, (unsigned)piece)) > 0)
     {
-        off_t m = n < size - pos ? n : size - pos;
+        off_t m = part(n, size - pos);
         if (pwrite(fd, buf, (size_t)m, pos) != m) { fail(error, code, ERR_WRITE_DEVICE, errno); goto out; }
         pos += m;
     }
@@ -141,7 +147,7 @@ int Restore(uint device, uint volume, const char *filename, int devmode, int siz
         memset(buf, 0, piece);
         for (; pos < size; pos += n)
         {
-            n = (int)(piece < (size_t)(size - pos) ? piece : (size_t)(size - pos));
+            n = (int)part((off_t)piece, size - pos);
             if (pwrite(fd, buf, (size_t)n, pos) != n) { fail(error, code, ERR_WRITE_DEVICE, errno); goto out; }
         }
     }
@@ -166,7 +172,7 @@ int Verify(uint device, uint volume, const char *filename, int devmode, int size
     if (!gz) { fail(error, code, ERR_CREATE_IMAGE, errno); goto out; }
     while ((n = gzread(gz, buf, (unsigned)piece)) > 0)
     {
-        off_t m = n < size - pos ? n : size - pos;
+        off_t m = part(n, size - pos);
         if (m < n && !sizeignore) { fail(error, code, ERR_IMAGE_SIZE, 0); goto out; }
         if (m > 0 && pread(fd, dev, (size_t)m, pos) != m) { fail(error, code, ERR_READ_DEVICE, errno); goto out; }
         if (m > 0 && memcmp(buf, dev, (size_t)m)) { fail(error, code, ERR_DIFFERENT, 0); goto out; }
@@ -176,7 +182,7 @@ int Verify(uint device, uint volume, const char *filename, int devmode, int size
     if (fullsize && pos != size) { fail(error, code, ERR_IMAGE_SIZE, 0); goto out; }
     for (; zerotail && pos < size; pos += n)
     {
-        n = (int)(piece < (size_t)(size - pos) ? piece : (size_t)(size - pos));
+        n = (int)part((off_t)piece, size - pos);
         if (pread(fd, dev, (size_t)n, pos) != n) { fail(error, code, ERR_READ_DEVICE, errno); goto out; }
         for (int i = 0; i < n; i++)
             if (dev[i]) { fail(error, code, ERR_DIFFERENT, 0); goto out; }
@@ -245,7 +251,7 @@ int Reset(uint device, uint *error, uint *code)
     static const unsigned char zeros[64 * BLOCK];
     for (off_t pos = 0; pos < size; pos += sizeof zeros)
     {
-        size_t n = sizeof zeros < (size_t)(size - pos) ? sizeof zeros : (size_t)(size - pos);
+        size_t n = (size_t)part(sizeof zeros, size - pos);
         if (pwrite(fd, zeros, n, pos) != (ssize_t)n) { close(fd); return fail(error, code, ERR_WRITE_DEVICE, errno); }
     }
     close(fd);
@@ -262,7 +268,7 @@ int Check(uint device, uint bufferblocks, unsigned long long *block, uint *error
     unsigned char *orig = malloc(piece), *test = malloc(piece), *back = malloc(piece);
     for (off_t pos = 0; pos < size; pos += piece)
     {
-        ssize_t n = piece < (size_t)(size - pos) ? (ssize_t)piece : (ssize_t)(size - pos);
+        ssize_t n = part((off_t)piece, size - pos);
         if (pread(fd, orig, (size_t)n, pos) != n) { fail(error, code, ERR_READ_DEVICE, errno); goto out; }
         /* The test pattern flips every bit of the original data. */
         for (ssize_t i = 0; i < n; i++) test[i] = (unsigned char)~orig[i];
