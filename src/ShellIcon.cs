@@ -39,8 +39,16 @@ namespace USB_Image_Tool_Helper
 		}
 
 
+		private class User32
+		{
+			[DllImport("user32.dll", EntryPoint = "DestroyIcon")]
+			public static extern bool DestroyIcon(nint hIcon);
+		}
+
+
 		/// <summary>
-		/// This method returns the handle as is, even when the lookup found no icon.
+		/// This method returns a copy of the icon and destroys the handle, or the built-in warning
+		/// icon when the lookup found no icon.
 		/// </summary>
 		public static Icon GetSmallIcon(string fileName)
 		{
@@ -56,7 +64,15 @@ namespace USB_Image_Tool_Helper
 				Shell32.SHGFI_ICON | Shell32.SHGFI_SMALLICON
 				);
 
-			return	Icon.FromHandle(shinfo.hIcon);
+			if (shinfo.hIcon == 0)
+			{	// Return default icon when no icon is available
+				return	SystemIcons.Warning;
+			}
+
+			Icon	icon;
+			icon =	(Icon)Icon.FromHandle(shinfo.hIcon).Clone();
+			User32.DestroyIcon(shinfo.hIcon);
+			return	icon;
 		}
 
 
@@ -96,7 +112,9 @@ namespace USB_Image_Tool_Helper
 			// its place, so callers never get null.
 			if ((int)iconHandle > 0)
 			{
-				return Icon.FromHandle(shinfo.hIcon);
+				var icon = (Icon)Icon.FromHandle(shinfo.hIcon).Clone();
+				User32.DestroyIcon(shinfo.hIcon);
+				return icon;
 			}
 			else
 			{	// Return default icon when no icon is available

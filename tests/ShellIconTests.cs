@@ -16,9 +16,10 @@ namespace USB_Image_Tool_Helper.Tests
         }
 
         [Fact]
-        public void SmallIconOfAFile()
+        public void SmallIconOfAFileAndOfAMissingPath()
         {
             Assert.Equal(new Size(16, 16), ShellIcon.GetSmallIcon(existing).Size);
+            Assert.Same(SystemIcons.Warning, ShellIcon.GetSmallIcon(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())));
         }
     }
 }
