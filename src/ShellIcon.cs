@@ -55,8 +55,7 @@ namespace USB_Image_Tool_Helper
 			SHFILEINFO	shinfo;
 			shinfo =	new SHFILEINFO();
 
-			nint	hImgSmall;
-			hImgSmall =	Shell32.SHGetFileInfo(
+			Shell32.SHGetFileInfo(
 				fileName,
 				0,
 				ref shinfo,
