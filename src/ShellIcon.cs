@@ -79,7 +79,7 @@ namespace USB_Image_Tool_Helper
 		{
 			nint	iconHandle;
 			var shinfo = new SHFILEINFO();
-			var timeout = (uint)0UL;
+			uint timeout = 0;
 
 			iconHandle = Shell32.SHGetFileInfo(
 				fileName,
@@ -91,7 +91,7 @@ namespace USB_Image_Tool_Helper
 
 			// Each retry calls SHGetFileInfo again at once, with no delay, so the loop gives up
 			// after 1000 further calls plus the first one.
-			while (((int)iconHandle == 0) &&
+			while ((iconHandle == 0) &&
 				(timeout < 1000))
 			{	// Retry while icon is not yet available
 
@@ -109,7 +109,7 @@ namespace USB_Image_Tool_Helper
 
 			// A zero handle means no icon was found, and the built-in warning icon is returned in
 			// its place, so callers never get null.
-			if ((int)iconHandle > 0)
+			if (iconHandle > 0)
 			{
 				var icon = (Icon)Icon.FromHandle(shinfo.hIcon).Clone();
 				User32.DestroyIcon(shinfo.hIcon);
