@@ -568,7 +568,7 @@ namespace USB_Image_Tool_Helper
                     // 128 buffer blocks gives 10 × 128 × 512 = 655,360 bytes. The sum is done in
                     // ulong so that large devices do not overflow, and "N0" adds culture-specific
                     // group separators.
-                    message = string.Format(Strings.ERR_COMPARE_TEXT, block.ToString(), (block * (ulong)bufferblocks * DEFAULT_BUFFER_BLOCK_SIZE).ToString("N0")) + Environment.NewLine + reason;
+                    message = string.Format(Strings.ERR_COMPARE_TEXT, block.ToString(), (block * bufferblocks * DEFAULT_BUFFER_BLOCK_SIZE).ToString("N0")) + Environment.NewLine + reason;
                     break;
                 case ERR_CANCEL:
                     message = Strings.ERR_CANCEL_TEXT;
